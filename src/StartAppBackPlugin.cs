@@ -18,10 +18,10 @@ public class StartAppBackPlugin : MonoBehaviour
 	void Update () {
 		// Shows the ad, loads the next one, then clears both flags so the ad is shown once per
 		// request.
-		if (butonkaydir.complatereklam == 1 && rastgele.n == 2) {
+		if (butonkaydir.complatereklam == 1 && rastgele.RandomValue == 2) {
 						StartApp.StartAppWrapper.showAd ();
 						StartApp.StartAppWrapper.loadAd ();
-						rastgele.n = 5;
+						rastgele.RandomValue = 5;
 						butonkaydir.complatereklam = 0;
 				}
 	}
