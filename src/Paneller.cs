@@ -80,11 +80,11 @@ public class Paneller : MonoBehaviour
 						GetComponent<AudioSource> ().PlayOneShot (Ses);
 						iTween.RotateBy (Platform.gameObject, iTween.Hash ("y", -0.30f));
 						aci = 0.30f;
-			// Unlike the other tuning choices, Panel5 is left as it was here.
 			Panel1.gameObject.SetActive (false);
 						Panel2.gameObject.SetActive (false);
 						Panel3.gameObject.SetActive (false);
 						Panel4.gameObject.SetActive (true);
+						Panel5.gameObject.SetActive (false);
 						iTween.RotateBy (Panel4.gameObject, iTween.Hash ("x", -1.0009765425));
 				}
 		if (deger == 5) {
