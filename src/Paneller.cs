@@ -7,7 +7,8 @@ using UnityEngine;
 public class Paneller : MonoBehaviour
 {
 	/// <summary>
-	/// Holds the last platform turn so choice 0 can turn the platform back by the same amount.
+	/// Holds the platform's turns since the main panel so choice 0 can turn the platform back by the
+	/// same amount.
 	/// </summary>
 	float aci;
 	public AudioClip Ses;
@@ -28,25 +29,22 @@ public class Paneller : MonoBehaviour
 		Panel.gameObject.SetActive (false);
 		if (deger == 0) {
 			GetComponent<AudioSource> ().PlayOneShot (Ses);
-			// Undoes the last -aci turn from choices 1-5; aci starts at 0 and is never reset, so
-			// repeated 0 calls keep adding it.
+			// Undoes the -aci turns from choices 1-5.
 			iTween.RotateBy (Platform.gameObject, iTween.Hash("y", aci));
+			aci = 0;
 			Panel.gameObject.SetActive (true);
 			Panel1.gameObject.SetActive (false);
 			Panel2.gameObject.SetActive (false);
 			Panel3.gameObject.SetActive (false);
 			Panel4.gameObject.SetActive (false);
 			Panel5.gameObject.SetActive (false);
-			// Choice 0 tilts Panel by +x while the other choices tilt by -x, and it plays the
-			// sound twice.
-			iTween.RotateBy (Panel.gameObject, iTween.Hash("x", 1.0009765425));
-			GetComponent<AudioSource> ().PlayOneShot (Ses);
+			iTween.RotateBy (Panel.gameObject, iTween.Hash("x", -1.0009765425));
 		}
 		if (deger == 1) {
 						GetComponent<AudioSource> ().PlayOneShot (Ses);
-						// Turns the platform by -0.18 and records 0.18 so choice 0 can reverse it.
+						// Turns the platform by -0.18 and adds 0.18 to aci so choice 0 can reverse it.
 						iTween.RotateBy (Platform.gameObject, iTween.Hash ("y", -0.18f));
-						aci = 0.18f;
+						aci += 0.18f;
 			Panel1.gameObject.SetActive (true);
 						Panel2.gameObject.SetActive (false);
 						Panel3.gameObject.SetActive (false);
@@ -57,7 +55,7 @@ public class Paneller : MonoBehaviour
 		if (deger == 2) {
 			GetComponent<AudioSource> ().PlayOneShot (Ses);
 			iTween.RotateBy (Platform.gameObject, iTween.Hash("y", -0.40f));
-			aci = 0.40f;
+			aci += 0.40f;
 			Panel1.gameObject.SetActive (false);
 			Panel2.gameObject.SetActive (true);
 			Panel3.gameObject.SetActive (false);
@@ -68,7 +66,7 @@ public class Paneller : MonoBehaviour
 		if (deger == 3) {
 						GetComponent<AudioSource> ().PlayOneShot (Ses);
 						iTween.RotateBy (Platform.gameObject, iTween.Hash ("y", -0.12f));
-						aci = 0.12f;
+						aci += 0.12f;
 			Panel1.gameObject.SetActive (false);
 						Panel2.gameObject.SetActive (false);
 						Panel3.gameObject.SetActive (true);
@@ -79,7 +77,7 @@ public class Paneller : MonoBehaviour
 		if (deger == 4) {
 						GetComponent<AudioSource> ().PlayOneShot (Ses);
 						iTween.RotateBy (Platform.gameObject, iTween.Hash ("y", -0.30f));
-						aci = 0.30f;
+						aci += 0.30f;
 			Panel1.gameObject.SetActive (false);
 						Panel2.gameObject.SetActive (false);
 						Panel3.gameObject.SetActive (false);
@@ -90,7 +88,7 @@ public class Paneller : MonoBehaviour
 		if (deger == 5) {
 						GetComponent<AudioSource> ().PlayOneShot (Ses);
 						iTween.RotateBy (Platform.gameObject, iTween.Hash ("y", -0.12f));
-						aci = 0.12f;
+						aci += 0.12f;
 			Panel1.gameObject.SetActive (false);
 						Panel2.gameObject.SetActive (false);
 						Panel3.gameObject.SetActive (false);

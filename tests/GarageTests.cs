@@ -84,16 +84,17 @@ public class GarageTests : Oyun
 		Play ("Menu Garage", "Paneller PanelKaldir 1");
 		Assert.Equal ("Paneller Panel1", Names ("Panel"));
 		Assert.Equal (-64.8f, Obj ("Platform").transform.localEulerAngles.y, 3);
-		Play ("Paneller PanelKaldir 0");
+		Play ("Paneller PanelKaldir 2", "Paneller PanelKaldir 0", "Paneller PanelKaldir 0");
 		Assert.Equal ("Paneller Panel", Names ("Panel"));
-		Assert.Equal (0f, Obj ("Platform").transform.localEulerAngles.y);
+		Assert.Equal (0f, Obj ("Platform").transform.localEulerAngles.y, 3);
+		Assert.Equal (2 * Obj ("Panel1").transform.localEulerAngles.x, Obj ("Panel").transform.localEulerAngles.x, 3);
 		Play ("Paneller PanelKaldir 5", "Paneller PanelKaldir 4");
 		Assert.Equal ("Paneller Panel4", Names ("Panel"));
 		Play ("Paneller PanelKaldir 6");
 		Assert.Equal ("Paneller Menu", Names ("Paneller") + " " + Names ("Menu"));
 		Play ("Paneller PanelKaldir 7");
 		Assert.Equal ("Paneller Panel", Names ("Panel") + Names ("Menu"));
-		Assert.Equal (7, Count ("AudioSource: plays Click"));
+		Assert.Equal (8, Count ("AudioSource: plays Click"));
 	}
 
 	[Fact]
