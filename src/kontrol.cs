@@ -27,9 +27,9 @@ public class kontrol : MonoBehaviour
 	/// Parked means touching the object named "finish", at speed under 0.03, with carpma.son not 1
 	/// and butonkaydir.bitis 0.
 	/// </summary>
-	private bool isStopped(Collider sportCoupe, float a)
+	private bool isStopped(Collider other, float speed)
 	{
-		if (sportCoupe.gameObject.name == "finish" && a < 0.03 && carpma.son != 1 && butonkaydir.bitis == 0)
+		if (other.gameObject.name == "finish" && speed < 0.03 && carpma.son != 1 && butonkaydir.bitis == 0)
 			return true;
 
 		return false;
@@ -52,11 +52,11 @@ public class kontrol : MonoBehaviour
 		return 0;
 
 	}
-    public void OnTriggerStay(Collider sportCoupe)
+    public void OnTriggerStay(Collider other)
     {
-        float a = this.GetComponent<Rigidbody>().velocity.magnitude;
+        float speed = this.GetComponent<Rigidbody>().velocity.magnitude;
 
-		if (!isStopped (sportCoupe, a))
+		if (!isStopped (other, speed))
 			return;
 
 		int level = LevelSelect2.lastSelectedLevel - 1;
