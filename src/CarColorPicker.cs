@@ -9,8 +9,7 @@ public class CarColorPicker : MonoBehaviour {
 		// current colour.
 		deger = PlayerPrefs.GetInt ("Renk");
         rengiguncelle();
-		System.DateTime t= System.DateTime.Now;
-		Debug.Log (t.ToString ());
+		Debug.Log (System.DateTime.Now.ToString ());
     }
 	
 	/// <summary>

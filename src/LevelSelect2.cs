@@ -65,8 +65,7 @@ public class LevelSelect2 : MonoBehaviour {
 	}
 	
 	public int Lindex() {
-		int lindex = int.Parse(gameObject.name.Substring(1));
-		return lindex - 1;
+		return int.Parse(gameObject.name.Substring(1)) - 1;
 	}
 	
 	/// <summary>

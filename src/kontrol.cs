@@ -83,9 +83,7 @@ public class kontrol : MonoBehaviour
 	void OnLevelWasLoaded(int level){
 		// Free play spawns no level prefab.
 		if (menu.free != 1) {
-			int i = LevelSelect2.lastSelectedLevel - 1;
-			GameObject o = levelsPrefabs [i];
-			Instantiate (o);
+			Instantiate (levelsPrefabs [LevelSelect2.lastSelectedLevel - 1]);
 		}
 	}
 }

@@ -406,10 +406,8 @@ public class zaman : MonoBehaviour {
 	void OnGUI ( )
 	{
 		// The font is a tenth of screen height; 1080 pixels gives size 108.
-		double x = Screen.height * 0.1;
-		int result = (int) x;
-		GUI.skin.label.fontSize = (result);      
+		GUI.skin.label.fontSize = (int) (Screen.height * 0.1);
 		// The label's left edge sits at 90% of screen width. F0 rounds, so 14.6 shows as "15".
-		GUI.Label(new Rect(Screen.width * 0.9f, Screen.height * 0.05f, 250, 250), ("" + myTime.ToString("F0")));
+		GUI.Label(new Rect(Screen.width * 0.9f, Screen.height * 0.05f, 250, 250), myTime.ToString("F0"));
 	}
 }
