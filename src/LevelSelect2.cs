@@ -25,8 +25,8 @@ public class LevelSelect2 : MonoBehaviour {
 	public Image Loading;
 
 	/// <summary>
-	/// Static and 1-based, set on click and read by the park scene; the locals named lindex in
-	/// Start, NeedLocked and OnLevelWasLoaded are 0-based and hide this field.
+	/// Static and 1-based, set on click and read by the park scene. The locals named lindex hide
+	/// this field: those in Start and NeedLocked are 0-based, the one in OnLevelWasLoaded 1-based.
 	/// </summary>
 	public static int lindex;
 	
