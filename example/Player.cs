@@ -197,7 +197,7 @@ public class Player
 	{
 		New<StarsDataController> ("StarsDataController");
 		Image loading = New<Image> ("Loading", false);
-		for (int i = 1; i <= 80; i++) {
+		for (int i = 1; i <= StarsDataController.LevelsStars.Length; i++) {
 			LevelSelect2 l = Stars (New<LevelSelect2> ("L" + i), "L" + i + ".");
 			l.imageLock = New<Image> ("L" + i + ".lock");
 			l.textLock = New<Text> ("L" + i + ".text");
@@ -238,14 +238,14 @@ public class Player
 		k.ThumbnailController.nextLevel = New<Image> ("NextLevel", false);
 		k.starsCount = Stars (New<LevelSelect2> ("EndStars"), "EndStars.");
 		// Prefabs are assets, not scene objects: each brings its finish when kontrol spawns it.
-		k.levelsPrefabs = new GameObject[80];
-		for (int i = 0; i < 80; i++) {
+		k.levelsPrefabs = new GameObject[StarsDataController.LevelsStars.Length];
+		for (int i = 0; i < k.levelsPrefabs.Length; i++) {
 			k.levelsPrefabs [i] = new GameObject ("Level" + (i + 1));
 			GameObject finish = new GameObject ("finish");
 			finish.AddComponent<Collider> ();
 			finish.transform.SetParent (k.levelsPrefabs [i].transform);
 		}
-		k.LevelsTimes = Enumerable.Repeat (new Vector3 (45, 50, 60), 80).ToArray ();
+		k.LevelsTimes = Enumerable.Repeat (new Vector3 (45, 50, 60), k.levelsPrefabs.Length).ToArray ();
 		New<ArabaYeri> ("ArabaYeri").ArabaYuklenecek = car;
 		New<AirPark> ("AirPark").sah = New ("Parcalar");
 		New<rastgele> ("Rastgele");
